@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BtnBuyBullet : MonoBehaviour {
+
+	void OnClick()
+	{
+		DataManager.BuyBullet(1);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BtnBuyGrenade : MonoBehaviour {
+
+	void OnClick()
+	{
+		DataManager.BuyGrenade(1);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BtnEnglish : MonoBehaviour {
+
+	void OnClick()
+	{
+		Settings.SetLanguage(Language.English);
+	}
+}

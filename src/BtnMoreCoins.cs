@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BtnMoreCoins : MonoBehaviour {
+	void OnClick()
+	{
+		GameManager.EnterGameState(GameState.Pause);
+		MenuManager.EnterMenuState(MenuState.MoreCoinsMenu);
+	}
+}

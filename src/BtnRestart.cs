@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class BtnRestart : MonoBehaviour {
+
+	void OnClick()
+	{
+		GameManager.EnterGameState(GameState.NotStart);
+		MenuManager.EnterMenuState(MenuState.WeaponMenu);
+	}
+}

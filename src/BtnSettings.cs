@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class BtnSettings : MonoBehaviour {
+	
+	void OnClick()
+	{
+		GameManager.EnterGameState(GameState.NotStart);
+		MenuManager.EnterMenuState(MenuState.SettingsMenu);	
+	}
+	
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class BtnStart : MonoBehaviour {
+	void OnClick()
+	{
+		MenuManager.EnterMenuState(MenuState.WeaponMenu);
+	}
+}

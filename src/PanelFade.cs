@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PanelFade : MonoBehaviour {
+
+	void Start () {
+
+	}
+	
+	void Update () {
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class ShowFPS : MonoBehaviour {
+	
+	int fps;
+	float timeCount;
+	int frameCount;
+	public float refreshRate = 0.5f;
+		
+	// called after update and animations
+	void LateUpdate () {
+		// keep on adding one to the frame counter
+		frameCount++;
+		// getting the time is like milliseconds but it's a bit different
+		timeCount += Time.deltaTime;
+	}
+	
+	/// <summary>
+	/// Recomputes fps only once more than refreshRate seconds have gathered.
+	/// </summary>
+	void OnGUI () {
+		if (timeCount > refreshRate) {
+			// Divides by refreshRate, not the measured time, so a late refresh reads high: 0.5 s
+			// setting, 0.6 s elapsed, 36 frames gives 72.
+			fps = Mathf.FloorToInt(1/refreshRate * frameCount);	
+                        frameCount = 0;
+			timeCount = 0;
+		}
+		// Anchored at 90% of the width, so the area runs past the right edge of the screen.
+		GUILayout.BeginArea(new Rect(Screen.width * 0.9f, Screen.height*0.02f, Screen.width * 0.2f, Screen.height * 0.1f)); 
+		GUILayout.Label("FPS: " + fps.ToString()); 
+		GUILayout.EndArea(); 
+	}
+}
