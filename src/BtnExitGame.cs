@@ -25,5 +25,7 @@ public class BtnExitGame : MonoBehaviour {
 
 	
 	void GetButtonClick(string button){
+		if(button == "Yes" || button == "是")
+			ExitGame.timetoquit = true;
 	}
 }

@@ -20,9 +20,8 @@ public class ShowFPS : MonoBehaviour {
 	/// </summary>
 	void OnGUI () {
 		if (timeCount > refreshRate) {
-			// Divides by refreshRate, not the measured time, so a late refresh reads high: 0.5 s
-			// setting, 0.6 s elapsed, 36 frames gives 72.
-			fps = Mathf.FloorToInt(1/refreshRate * frameCount);	
+			// Frames over the time counted: 36 frames in 0.6 s gives 60.
+			fps = Mathf.FloorToInt(frameCount / timeCount);	
                         frameCount = 0;
 			timeCount = 0;
 		}

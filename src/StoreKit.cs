@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class StoreKit : MonoBehaviour {
-    string[] productIDs = new string[]{"com.garrarix.zombiegame.400coins","com.garrarix.zombiegame.1500coins","com.garrarix.zombiegame.5000coins"};
+    public static string[] productIDs = new string[]{"com.garrarix.zombiegame.400coins","com.garrarix.zombiegame.1500coins","com.garrarix.zombiegame.5000coins"};
 	// Use this for initialization
     void Start()
     {

@@ -95,7 +95,8 @@ public class TouchManager : MonoBehaviour {
 	{
 		if (Application.platform == RuntimePlatform.IPhonePlayer  || Application.platform == RuntimePlatform.Android )
 		{
-			touchCount = Input.touchCount;
+			// At most maxTouch touches are counted, so more fingers never overrun the slots.
+			touchCount = Mathf.Min(Input.touchCount, maxTouch);
 		}
 		else
 		{
@@ -121,8 +122,7 @@ public class TouchManager : MonoBehaviour {
 		{
 			if (Application.platform == RuntimePlatform.IPhonePlayer  || Application.platform == RuntimePlatform.Android )
 			{
-				// On a device more than five touches would overrun the five-slot array.
-				for(int i = 0; i < Input.touchCount; i++)
+				for(int i = 0; i < touchCount; i++)
 				{
 					touches[i].touchPosition = Input.touches[i].position;
 				}

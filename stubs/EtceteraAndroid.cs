@@ -1,0 +1,39 @@
+// Stand-in for Prime31's Etcetera plug-in, the device's native dialogs: an alert is printed
+// and kept open until the host answers it through alertButtonClicked.
+using System;
+using UnityEngine;
+
+namespace Prime31
+{
+	public static class EtceteraAndroid
+	{
+		/// <summary>The open alert: title, message, then its buttons; null when none is open.</summary>
+		public static string[] alert;
+
+		public static void showAlert(string title, string message, string positiveButton)
+		{
+			alert = new[] { title, message, positiveButton };
+			Debug.Log("[Alert] " + title + ": " + message + " [" + positiveButton + "]");
+		}
+
+		public static void showAlert(string title, string message, string positiveButton, string negativeButton)
+		{
+			alert = new[] { title, message, positiveButton, negativeButton };
+			Debug.Log("[Alert] " + title + ": " + message + " [" + positiveButton + "] [" + negativeButton + "]");
+		}
+	}
+
+	public static class EtceteraAndroidManager
+	{
+		public static event Action<string> alertButtonClickedEvent;
+		public static event Action<string> promptFinishedWithTextEvent;
+
+		public static void alertButtonClicked(string button)
+		{
+			EtceteraAndroid.alert = null;
+			if (alertButtonClickedEvent != null) alertButtonClickedEvent(button);
+		}
+
+		public static void promptFinishedWithText(string text) { if (promptFinishedWithTextEvent != null) promptFinishedWithTextEvent(text); }
+	}
+}
