@@ -31,6 +31,7 @@ public abstract class GameTest
 		AudioController.playing.Clear();
 		Input.touches = new Touch[0];
 		Input.mouseHeld = false;
+		Input.mousePosition = Vector3.zero;
 	}
 
 	protected static void Load(Version edition = Version.LeTang)
