@@ -9,7 +9,7 @@ namespace Holoville.HOTween
 {
 	public enum EaseType { EaseOutQuart, EaseInQuad }
 
-	public enum UpdateType { TimeScaleIndependentUpdate }
+	public enum UpdateType { Update, TimeScaleIndependentUpdate }
 
 	public class TweenParms
 	{

@@ -303,7 +303,7 @@ public class JobTests : GameTest
 		follower.target = camera.transform;
 		AutoDestroy shortLived = new GameObject("Shell").AddComponent<AutoDestroy>();
 		ShowFPS fps = new GameObject("FPS").AddComponent<ShowFPS>();
-		fps.refreshRate = 0.55f;
+		fps.refreshRate = 0.02f;
 		GameObject sprite = new GameObject("Crosshair");
 		sprite.AddComponent<UISprite>();
 		sprite.AddComponent<CrosshairControl>();
