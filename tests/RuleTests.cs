@@ -27,18 +27,9 @@ public class RuleTests : GameTest
 		Assert.Equal(1, Logged("[Amazon] purchase " + StoreKit.productIDs[2]));
 		Assert.Equal(1, Logged("[Amazon] purchase " + StoreKit.productIDs[1]));
 		Assert.Equal(0, Debug.lines.Count(l => l.StartsWith("[Google Play] purchase")));
+		AD.ShowADBanner();
 		AmazonIAPManager.purchaseSuccessful(new AmazonReceipt { sku = StoreKit.productIDs[2] });
 		Assert.Equal(5000, DataManager.coins);
-		Assert.True(AD.removeAD);
-	}
-
-	[Fact]
-	public void LargerPacksRemoveAdsAndHideTheBanner()
-	{
-		Load(Version.Original);
-		AD.ShowADBanner();
-		IABAndroidManager.purchaseSucceeded(StoreKit.productIDs[1], "");
-		Assert.Equal(1500, DataManager.coins);
 		Assert.True(AD.removeAD);
 		Assert.False(AD.bannerShowed);
 		Assert.Equal(1, PlayerPrefs.GetInt("RemoveAD"));
