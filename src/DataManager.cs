@@ -52,11 +52,21 @@ public class DataManager : MonoBehaviour {
 		Save();
 	}
 
+	/// <summary>
+	/// Takes the price from the coins, or nothing when there are too few.
+	/// </summary>
+	static bool Spend(int price)
+	{
+		if(coins < price)
+			return false;
+		coins -= price;
+		return true;
+	}
+
 	public static void BuyGrenade(int count)
 	{
-		if(coins < count * grenadePrice)
+		if(!Spend(count * grenadePrice))
 			return;
-		coins -= count * grenadePrice;
 		grenadeCount += count;
 		Save();
 	}
@@ -66,9 +76,8 @@ public class DataManager : MonoBehaviour {
 	/// </summary>
 	public static void BuyBullet(int count)
 	{
-		if(coins < count * magazinePrice)
+		if(!Spend(count * magazinePrice))
 			return;
-		coins -= count * magazinePrice;
 		bulletCount += count * magazineBullets;
 		Save();
 	}

@@ -1,6 +1,7 @@
 // Stand-in for Prime31's Etcetera plug-in, the device's native dialogs: an alert is printed
 // and kept open until the host answers it through alertButtonClicked.
 using System;
+using System.Linq;
 using UnityEngine;
 
 namespace Prime31
@@ -12,14 +13,18 @@ namespace Prime31
 
 		public static void showAlert(string title, string message, string positiveButton)
 		{
-			alert = new[] { title, message, positiveButton };
-			Debug.Log("[Alert] " + title + ": " + message + " [" + positiveButton + "]");
+			Open(title, message, positiveButton);
 		}
 
 		public static void showAlert(string title, string message, string positiveButton, string negativeButton)
 		{
-			alert = new[] { title, message, positiveButton, negativeButton };
-			Debug.Log("[Alert] " + title + ": " + message + " [" + positiveButton + "] [" + negativeButton + "]");
+			Open(title, message, positiveButton, negativeButton);
+		}
+
+		static void Open(string title, string message, params string[] buttons)
+		{
+			alert = new[] { title, message }.Concat(buttons).ToArray();
+			Debug.Log("[Alert] " + title + ": " + message + " [" + string.Join("] [", buttons) + "]");
 		}
 	}
 
