@@ -143,8 +143,8 @@ public class TouchManager : MonoBehaviour {
 			{touches[i].touchPhase = MyTouchPhase.NONE;}
 			for(int i = 0; i < touchCount; i++)
 			{
-				// Reads Input.touches again, so it assumes touchCount still equals the live touch
-				// count.
+				// Reads Input.touches again, so it assumes touchCount is still no more than the live
+				// touch count.
 				switch (Input.touches[i].phase) 
 				{
 					
