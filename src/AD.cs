@@ -37,7 +37,7 @@ public class AD : MonoBehaviour
 	private void Awake()
 	{
 		print("setting up ads");
-		AD.removeAD = ((PlayerPrefs.GetInt("RemoveAD", 0) != 0) ? true : false);
+		AD.removeAD = PlayerPrefs.GetInt("RemoveAD", 0) != 0;
 		if (DataManager.debugging)
 		{
 			PlayerPrefs.SetInt("RemoveAD", 0);

@@ -25,7 +25,7 @@ public class Initialize : MonoBehaviour
 	{
 		// A missing key counts as 1, so LeTang ads show by default; any other stored value turns
 		// them off.
-		this.adLeTangShow = ((PlayerPrefs.GetInt("ShowLeTangAD", 1) != 1) ? false : true);
+		this.adLeTangShow = PlayerPrefs.GetInt("ShowLeTangAD", 1) == 1;
 		string appKey = "YOUR_APPODEAL_APP_KEY";
 		// Confirm runs before initialize, and caching runs after it, with the same value 3 passed
 		// to both initialize and cache.

@@ -22,7 +22,7 @@ public class Settings : MonoBehaviour {
 	void LoadAllSettings()
 	{
 		//Load sound
-		SoundOn = (PlayerPrefs.GetInt("SoundOn", 1) == 1) ? true : false;
+		SoundOn = PlayerPrefs.GetInt("SoundOn", 1) == 1;
 		SetSoundOn(SoundOn);
 
 		//Load language
