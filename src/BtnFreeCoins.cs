@@ -35,10 +35,10 @@ public class BtnFreeCoins : MonoBehaviour {
 		AdColony.OnV4VCResult -= OnV4VCResult;
 	}
 
-	void HandleTapjoyAndroidManagergetUpdatePointsEvent (string objc)
+	void HandleTapjoyAndroidManagergetUpdatePointsEvent (string points)
 	{
 		// Throws on a non-numeric string; credits are added before being spent on the Tapjoy side.
-		int rewardPoints = int.Parse(objc);
+		int rewardPoints = int.Parse(points);
 		DataManager.AddCoin(rewardPoints);
 		
 		if(rewardPoints != 0)
